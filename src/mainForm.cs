@@ -5,6 +5,7 @@ using WinMobControls;
 using System.IO;
 using Microsoft.Win32;
 using Microsoft.WindowsMobile.PocketOutlook;
+using wToneManager.Classes;
 
 namespace wToneManager
 {
@@ -25,6 +26,42 @@ namespace wToneManager
         public mainForm()
         {
             InitializeComponent();
+        }
+
+        private void mainForm_Load(object sender, EventArgs e)
+        {
+            wmp = new WMPLib.WindowsMediaPlayer();
+            wmp.PlayStateChange += new WMPLib.PlayStateChangeHandler(wmp_PlayStateChange);
+            addHeight = panAdd.Height;
+
+            rbContact.Tag = ToneMode.Contact;
+            rbGroup.Tag = ToneMode.Group;
+            rbAllKnown.Tag = ToneMode.AllKnown;
+            rbAllUnknown.Tag = ToneMode.AllUnknown;
+            foreach (Control c in panAdd.Controls)
+                if (c is RadioButton)
+                    (c as RadioButton).CheckedChanged += new EventHandler(CategoryRadioButton_CheckedChanged);
+
+            ibHider.Image = Properties.Resources.arrowup;
+            ibItemUp.Image = Properties.Resources.longarrowup;
+            ibItemDown.Image = Properties.Resources.longarrowdown;
+            ibItemDelete.Image = Properties.Resources.delete;
+            ibPlayStop.Image = Properties.Resources.play;
+
+            ContactCollection cArr = new OutlookSession().Contacts.Items;
+            for (int i = 0; i < cArr.Count; i++)
+            {
+                cbContacts.Items.Add(GetContactString(cArr[i]));
+                foreach (string g in GetContactGroups(cArr[i]))
+                    if (!cbGroups.Items.Contains(g))
+                        cbGroups.Items.Add(g);
+            }
+
+            FillSystemTones();
+
+            var settings = new Settings();
+            settings.Load();
+            ApplySettings(settings);
         }
 
         /// <summary>
