@@ -1,6 +1,6 @@
-// Stand-in for the Windows Media Player object (WMPLib). It plays no sound: it keeps the state
-// that play and stop set and raises PlayStateChange for them, and a WAV track ends by itself once
-// the length given in its header has passed, on the thread that started it.
+// Stand-in for the Windows Media Player object (WMPLib). It plays no sound: it raises
+// PlayStateChange for play and stop, and a WAV track ends by itself once the length given in its
+// header has passed, on the thread that started it.
 using System;
 using System.IO;
 
@@ -8,7 +8,6 @@ namespace WMPLib
 {
     public enum WMPPlayState
     {
-        wmppsUndefined = 0,
         wmppsStopped = 1,
         wmppsPlaying = 3,
         wmppsMediaEnded = 8
