@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Microsoft.Win32;
 using wToneManager.Classes;
 using wToneManager.Controls;
 using Xunit;
@@ -61,6 +62,9 @@ namespace wToneManager.Tests
         public void AlarmWithoutAlarmTextHasNoName()
         {
             Assert.Equal("<Нет названия>", SystemLocals.Alarm2Text);
+            Registry.LocalMachine.DeleteSubKey(@"Software\Microsoft\Clock\2");
+            try { Assert.Equal("<Нет названия>", SystemLocals.Alarm2Text); }
+            finally { Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Clock\2").Close(); }
         }
     }
 }

@@ -75,10 +75,11 @@ namespace wToneManager.Classes
 
         /// <summary>
         /// Closes the key it is given, so each AlarmNText property opens a fresh key. A missing
-        /// AlarmText value yields "&lt;Нет названия&gt;".
+        /// key or AlarmText value yields "&lt;Нет названия&gt;".
         /// </summary>
         private static string GetAlarmText(RegistryKey key)
         {
+            if (key == null) return "<Нет названия>";
             object obj = key.GetValue("AlarmText", "<Нет названия>");
             key.Close();
             return (string)obj;
