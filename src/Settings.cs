@@ -40,9 +40,8 @@ namespace wToneManager
 			if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager"))
 				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager");
 
-			StreamWriter fileWriter = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml");
-			fileWriter.Write(xmlText);
-			fileWriter.Close();			
+			using (StreamWriter fileWriter = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml"))
+				fileWriter.Write(xmlText);
 		}
 
 		public void Load()
@@ -52,12 +51,10 @@ namespace wToneManager
 			{
 				StreamReader fileReader = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml");
 				string xmlText = fileReader.ReadToEnd();
+				fileReader.Close();
 				StringReader stringReader = new StringReader(xmlText);
 				XmlSerializer serializer = new XmlSerializer(typeof(Settings));
-				// Close is skipped when deserializing throws, so the reader stays open until
-				// collected.
 				sett = (Settings)serializer.Deserialize(stringReader);
-				fileReader.Close();
 			}
 			catch
 			{

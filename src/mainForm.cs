@@ -195,6 +195,7 @@ namespace wToneManager
                     // A default rule sets the system ring tone instead of any contact.
                     k = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Sounds\RingTone0", true);
                     k.SetValue("Sound", item.Tone);
+                    k.Close();
                 }
                 else
                 {
@@ -216,6 +217,7 @@ namespace wToneManager
                             c.Update();
                         }
                     }
+                    session.Dispose();
                 }
             }
 

@@ -1,18 +1,24 @@
 // Stand-in for Microsoft.WindowsMobile.PocketOutlook, the device's contact store. The contacts
 // are kept in the plain file \pim.txt (UTF-8), one contact a line, its fields separated by tabs:
 // FirstName, MiddleName, LastName, Nickname, Categories, RingTone.
+using System;
 using System.Collections.Generic;
 using System.IO;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
 {
-    public class OutlookSession
+    public class OutlookSession : IDisposable
     {
         internal const string StoreFile = @"\pim.txt";
 
         public ContactFolder Contacts
         {
             get { return new ContactFolder(); }
+        }
+
+        // The store file is open only while it is read or written, so a session holds nothing.
+        public void Dispose()
+        {
         }
     }
 

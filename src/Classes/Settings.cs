@@ -40,9 +40,8 @@ namespace wToneManager.Classes
                 Directory.CreateDirectory(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager");
 
             string path = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml";
-            StreamWriter sw2 = new StreamWriter(path);
-            sw2.Write(str);
-            sw2.Close();
+            using (StreamWriter sw2 = new StreamWriter(path))
+                sw2.Write(str);
         }
 
         /// <summary>
