@@ -323,7 +323,7 @@ namespace wToneManager
         /// "Friends,,Work" yields "Friends" and "Work". Blank entries are dropped, but entries are
         /// not trimmed.
         /// </summary>
-        private List<string> GetContactGroups(Microsoft.WindowsMobile.PocketOutlook.Contact c)
+        private List<string> GetContactGroups(Contact c)
         {
             List<string> ret = new List<string>();
 

@@ -36,10 +36,10 @@ namespace wToneManager.Classes
 
             // Creates the application folder on first save. The settings file is then overwritten
             // in full.
-            if (!Directory.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager"))
-                Directory.CreateDirectory(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager");
+            if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager"))
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager");
 
-            string path = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml";
+            string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml";
             using (StreamWriter sw2 = new StreamWriter(path))
                 sw2.Write(str);
         }
@@ -55,7 +55,7 @@ namespace wToneManager.Classes
             StreamReader sr = null;
             try
             {
-                sr = new StreamReader(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml");
+                sr = new StreamReader(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\wToneManager\\settings.xml");
                 string xml = sr.ReadToEnd();
                 StringReader re = new StringReader(xml);
                 XmlSerializer ser = new XmlSerializer(typeof(Settings));
