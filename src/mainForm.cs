@@ -48,7 +48,8 @@ namespace wToneManager
             ibItemDelete.Image = Properties.Resources.delete;
             ibPlayStop.Image = Properties.Resources.play;
 
-            ContactCollection cArr = new OutlookSession().Contacts.Items;
+            OutlookSession session = new OutlookSession();
+            ContactCollection cArr = session.Contacts.Items;
             for (int i = 0; i < cArr.Count; i++)
             {
                 cbContacts.Items.Add(GetContactString(cArr[i]));
@@ -56,6 +57,7 @@ namespace wToneManager
                     if (!cbGroups.Items.Contains(g))
                         cbGroups.Items.Add(g);
             }
+            session.Dispose();
 
             FillSystemTones();
 
